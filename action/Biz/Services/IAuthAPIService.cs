@@ -1,0 +1,7 @@
+namespace VALRELIO.Auth.Biz.Services
+{
+    public interface IAuthAPIService
+    {
+        bool HasPermission(string code);
+    }
+}

@@ -1,0 +1,10 @@
+using VALRELIO.Auth.Biz.Entities;
+
+namespace VALRELIO.Auth.Biz.Services
+{
+    public interface IDispenseRuleService
+    {
+        DispenseRange GetCurrentDispense();
+        bool IsDeipenseAdmin();
+    }
+}
