@@ -37,14 +37,13 @@ namespace VALRELIO.Auth.Web
             var imglist = imghandler.GetImgList(".png|.gif");
             imglist.ForEach(item => item.ImgResName = string.Format("{0}.auth.axd", item.ImgResName).Replace("VALRELIO.Auth.WebControls.images.", string.Empty));
             int i = 0;
-            var dslist = imglist.Select(item => new ImgageItemWarpper()
+            return imglist.Select(item => new ImgageItemWarpper()
                 {
                     ImgResName = item.ImgResName,
                     ImgUrl = item.ImgUrl,
                     ID = ++i,
                     Name = item.ImgResName.Split('.').First()
                 });
-            return dslist;
         }
     }
 }

@@ -21,8 +21,7 @@ namespace VALRELIO.Auth.Web
             {
                 throw new NullReferenceException("未找到相应的Controller");
             }
-            Object oin = asm.CreateInstance(dr.Controller);
-            return oin;
+            return asm.CreateInstance(dr.Controller);
         }
     }
 }
