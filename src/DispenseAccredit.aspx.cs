@@ -18,17 +18,17 @@ namespace VALRELIO.Auth.Web
             StringBuilder sb = new StringBuilder();
 
             IDispenseRuleService dispSer = ServiceFactory.GetService<IDispenseRuleService>();
-            DispenseRange dispanseRange = dispSer.GetCurrentDispense();
+            DispenseRange dispenseRange = dispSer.GetCurrentDispense();
             bool IsLogin = SessionContext.Current.UserID != "0";
-            bool isDispensePermission = !IsLogin || dispSer.IsDeipenseAdmin();
+            bool isDispensePermission = !IsLogin || dispSer.IsDispenseAdmin();
             sb.AppendFormat("var VALRELIO_Auth_HasDispensePermission={0};", isDispensePermission
                 ? "true" : "false");
-            bool optDis = IsLogin && !dispanseRange.DisOptAll;
-            bool orgDis = IsLogin && !dispanseRange.DisObjectAll;
+            bool optDis = IsLogin && !dispenseRange.DisOptAll;
+            bool orgDis = IsLogin && !dispenseRange.DisObjectAll;
             sb.AppendFormat("var VALRELIO_Auth_DispenseOptRange={0};", optDis
-                ? JSONHelper.SerializeToJsonString(dispanseRange.OptRangeList) : "''");
+                ? JSONHelper.SerializeToJsonString(dispenseRange.OptRangeList) : "''");
             sb.AppendFormat("var VALRELIO_Auth_DispenseOrgRange={0};", orgDis
-                ? JSONHelper.SerializeToJsonString(dispanseRange.OrgRangeList) : "''");
+                ? JSONHelper.SerializeToJsonString(dispenseRange.OrgRangeList) : "''");
             sb.AppendFormat("var VALRELIO_Auth_IsAdmin = {0};", IsLogin ? "false" : "true");
 
             ClientScript.RegisterStartupScript(this.GetType(), "authKey",

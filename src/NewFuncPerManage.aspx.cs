@@ -25,8 +25,8 @@ namespace VALRELIO.Auth.Web
             IDispenseRuleService dispSer = ServiceFactory.GetService<IDispenseRuleService>();
             StringBuilder sb = new StringBuilder();
 
-            bool isDeipenseAdmin = dispSer.IsDeipenseAdmin();
-            sb.AppendFormat("var VALRELIO_Auth_IsDispenseAdmin={0};", isDeipenseAdmin ? "true" : "false");
+            bool isDispenseAdmin = dispSer.IsDispenseAdmin();
+            sb.AppendFormat("var VALRELIO_Auth_IsDispenseAdmin={0};", isDispenseAdmin ? "true" : "false");
 
             bool isNeedAccredit = AuthServiceUtil.NeedAccredit();
             sb.AppendFormat("var VALRELIO_Auth_NeedAccredit={0};", isNeedAccredit ? "true" : "false");
@@ -41,14 +41,14 @@ namespace VALRELIO.Auth.Web
             bool isModuleAccredit = instance.HasPermission(this.moduleAccreditPer);
             sb.AppendFormat("var VALRELIO_Auth_FuncPerManager_isModuleAccredit={0};", isModuleAccredit ? "true" : "false");
 
-            DispenseRange dispanseRange = ServiceFactory.GetService<IDispenseRuleService>().GetCurrentDispense();
+            DispenseRange dispenseRange = ServiceFactory.GetService<IDispenseRuleService>().GetCurrentDispense();
             bool IsLogin = SessionContext.Current.UserID != "0";
-            bool optDis = IsLogin && !dispanseRange.DisOptAll;
-            bool orgDis = IsLogin && !dispanseRange.DisObjectAll;
+            bool optDis = IsLogin && !dispenseRange.DisOptAll;
+            bool orgDis = IsLogin && !dispenseRange.DisObjectAll;
             sb.AppendFormat("var VALRELIO_Auth_DispenseOptRange={0};", optDis
-                ? JSONHelper.SerializeToJsonString(dispanseRange.OptRangeList) : "''");
+                ? JSONHelper.SerializeToJsonString(dispenseRange.OptRangeList) : "''");
             sb.AppendFormat("var VALRELIO_Auth_DispenseOrgRange={0};", orgDis
-                ? JSONHelper.SerializeToJsonString(dispanseRange.OrgRangeList) : "''");
+                ? JSONHelper.SerializeToJsonString(dispenseRange.OrgRangeList) : "''");
             ProcessDialogReq(sb);
             ClientScript.RegisterStartupScript(this.GetType(), "authKey",
                 sb.ToString(), true);

@@ -28,7 +28,7 @@ namespace VALRELIO.Auth.Web
         internal void AddDispenseAdminScript(System.Web.UI.Page p, string perScript = "")
         {
             IDispenseRuleService dispSer = ServiceFactory.GetService<IDispenseRuleService>();
-            bool isAdmin = dispSer.IsDeipenseAdmin();
+            bool isAdmin = dispSer.IsDispenseAdmin();
             StringBuilder sb = new StringBuilder();
             if (!string.IsNullOrEmpty(perScript))
                 sb.Append(perScript);

@@ -18,7 +18,7 @@ namespace VALRELIO.Auth.Biz.Services
             };
         }
 
-        public bool IsDeipenseAdmin()
+        public bool IsDispenseAdmin()
         {
             return (bool?)AuthServiceUtil.CurrentUser().Attribute("DispenseAdmin") ?? false;
         }

@@ -5,6 +5,6 @@ namespace VALRELIO.Auth.Biz.Services
     public interface IDispenseRuleService
     {
         DispenseRange GetCurrentDispense();
-        bool IsDeipenseAdmin();
+        bool IsDispenseAdmin();
     }
 }
